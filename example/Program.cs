@@ -1,6 +1,6 @@
 #:project ../src/SafeRelations.csproj
 #:property PublishAot=false
-// Plays the game's part: runs the [StaticConstructorOnStartup] classes, then reads PawnsKnown.
+// The game's part: run the [StaticConstructorOnStartup] classes, then read PawnsKnown.
 using System.Runtime.CompilerServices;
 using RimWorld;
 using Verse;
@@ -8,5 +8,5 @@ using Verse;
 foreach (var type in typeof(SafeRelationsPatch).Assembly.GetTypes().Where(t => t.IsDefined(typeof(StaticConstructorOnStartup), false)))
     RuntimeHelpers.RunClassConstructor(type.TypeHandle);
 var map = new Map();
-Console.WriteLine(string.Join(", ", new Pawn_RelationsTracker(new Pawn("Active", map, false), new Pawn("Dead", map, true),
+Console.WriteLine(string.Join(", ", new Pawn_RelationsTracker(new Pawn("Active", map, false),
     new Pawn("Away", null, false), new Pawn("Frozen", map, false, "Frozen"), null).PawnsKnown));

@@ -50,8 +50,8 @@ public static class SafeRelationsPatch
         bool isCryoFrozen = pawn.health?.hediffSet?.hediffs?.Any(h =>
             h.def.defName.Contains("Cryo") || h.def.defName.Contains("Frozen")
         ) == true;
-        // An unspawned pawn with no map is treated as stored away.
-        bool isStoredInternal = !pawn.Spawned && pawn.Map == null;
+        // An unspawned pawn held on no map is treated as stored away.
+        bool isStoredInternal = !pawn.Spawned && pawn.MapHeld == null;
         return isCryoFrozen || isStoredInternal;
     }
 }

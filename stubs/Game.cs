@@ -43,11 +43,12 @@ namespace Verse
     {
         readonly string label;
         public Pawn_HealthTracker health = new Pawn_HealthTracker();
+        public Map MapHeld;
 
         public Pawn(string label, Map map, bool dead, params string[] hediffDefNames)
         {
             this.label = label;
-            Map = map;
+            MapHeld = Map = map;
             Dead = dead;
             foreach (var name in hediffDefNames) health.hediffSet.hediffs.Add(new Hediff { def = new HediffDef { defName = name } });
         }
@@ -55,7 +56,7 @@ namespace Verse
         public bool Dead { get; }
         public Map Map { get; }
         public bool Spawned => Map != null;
-        public bool SpawnedOrAnyParentSpawned => Spawned;
+        public bool SpawnedOrAnyParentSpawned => MapHeld != null;
         public override string ToString() => label;
     }
 }

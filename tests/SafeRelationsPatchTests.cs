@@ -10,11 +10,9 @@ public class SafeRelationsPatchTests
     {
         RuntimeHelpers.RunClassConstructor(typeof(SafeRelationsPatch).TypeHandle);
         var map = new Map();
-        var active = new Pawn("active", map, false);
-        var sick = new Pawn("sick", map, false, "Flu");
-        var known = new Pawn_RelationsTracker(active, new Pawn("dead", map, true), new Pawn("away", null, false),
-            new Pawn("frozen", map, false, "CryoFrozen"), sick, null).PawnsKnown;
-        Assert.Equal(new[] { active, sick }, known);
+        Assert.Equal("active carried sick", string.Join(" ", new Pawn_RelationsTracker(new Pawn("active", map, false),
+            new Pawn("dead", map, true), new Pawn("away", null, false), new Pawn("carried", null, false) { MapHeld = map },
+            new Pawn("frozen", map, false, "CryoFrozen"), new Pawn("sick", map, false, "Flu"), null).PawnsKnown));
         Assert.True(SafeRelationsPatch.IsFrozenOrInactive(null));
     }
 }
